@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class ButtonsScript : MonoBehaviour {
+	public int state;
+}
